@@ -142,7 +142,7 @@ namespace PerspectiveImageCorrection
         public Gerade Parallele_Gerade_Im_Abstand(Gerade G, double dist)
         {
             Gerade S = Senkrechte_auf_Gerade_in_PunktX(G, 0);
-            double alpha = Math.Atan((1 / G.m));
+            double alpha = Math.Atan(-G.m);
             double diffY = Math.Sin(alpha) * dist;
             double diffX = Math.Cos(alpha) * dist;
 

@@ -62,4 +62,15 @@ public class GeometryTests
     {
         Assert.Equal(Math.Sqrt(2), geometry.Abstand_Paralleler_Geraden(new Gerade(1, 0), new Gerade(1, 2)), 6);
     }
+
+    [Fact]
+    public void Parallele_Gerade_Im_Abstand()
+    {
+        foreach (Gerade g in new[] { new Gerade(0.5, 1), new Gerade(0, 3) })
+        {
+            Gerade parallel = geometry.Parallele_Gerade_Im_Abstand(g, 1.5);
+            Assert.Equal(g.m, parallel.m);
+            Assert.Equal(1.5, geometry.Abstand_Paralleler_Geraden(g, parallel), 5);
+        }
+    }
 }
