@@ -94,8 +94,7 @@ namespace PerspectiveImageCorrection
         {
             double m;
             double b;
-            double _x = X;
-            double _y = G1.Get_Y(_x);
+            double _y = G1.Get_Y(X);
             // A horizontal input gets slope 0, so its "perpendicular" is horizontal as well.
             if (G1.m != 0)
             {
@@ -105,7 +104,7 @@ namespace PerspectiveImageCorrection
             {
                 m = 0;
             }
-            b = _y - (m * _x);
+            b = _y - (m * X);
             return new Gerade(m, b);
         }
         public PointF Schnittpunkt_von_Geraden(Gerade G1, Gerade G2)
@@ -130,10 +129,8 @@ namespace PerspectiveImageCorrection
             // is the distance when the lines are parallel. For y = x and y = x + 2, the
             // perpendicular y = -x + 2 meets them at (1,1) and (0,2), giving √2.
             Gerade G3 = Senkrechte_auf_Gerade_in_PunktX(G1, 1);
-            PointF S1 = new PointF();
-            PointF S2 = new PointF();
-            S1 = Schnittpunkt_von_Geraden(G1, G3);
-            S2 = Schnittpunkt_von_Geraden(G2, G3);
+            PointF S1 = Schnittpunkt_von_Geraden(G1, G3);
+            PointF S2 = Schnittpunkt_von_Geraden(G2, G3);
             float diffX = S1.X - S2.X;
             float diffY = S1.Y - S2.Y;
             return Math.Sqrt((diffX * diffX) + (diffY * diffY));
@@ -141,7 +138,6 @@ namespace PerspectiveImageCorrection
 
         public Gerade Parallele_Gerade_Im_Abstand(Gerade G, double dist)
         {
-            Gerade S = Senkrechte_auf_Gerade_in_PunktX(G, 0);
             double alpha = Math.Atan(-G.m);
             double diffY = Math.Sin(alpha) * dist;
             double diffX = Math.Cos(alpha) * dist;
