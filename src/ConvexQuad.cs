@@ -139,16 +139,16 @@ namespace PerspectiveImageCorrection
         public Gerade Parallele_Gerade_Im_Abstand(Gerade G, double dist)
         {
             double alpha = Math.Atan(-G.m);
-            double diffY = Math.Sin(alpha) * dist;
-            double diffX = Math.Cos(alpha) * dist;
+            double diffX = Math.Sin(alpha) * dist;
+            double diffY = Math.Cos(alpha) * dist;
 
             // The new line goes through a point offset from G's y-intercept (0, G(0)).
             PointF zero = new PointF();
             zero.X = 0;
             zero.Y = (float)G.Get_Y(0);
             PointF second = new PointF();
-            second.X = zero.X + (float)diffY;
-            second.Y = zero.Y + (float)diffX;
+            second.X = zero.X + (float)diffX;
+            second.Y = zero.Y + (float)diffY;
             return Parallele_Gerade_Durch_Punkt(G, second);
         }
     }
